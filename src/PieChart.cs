@@ -7,7 +7,7 @@ namespace DraleVio.ScPl.Windows
 	/// <summary>
 	/// Draws the values in Data as the slices of a pie.
 	/// </summary>
-	class PieChart : System.Windows.Forms.UserControl
+	public class PieChart : System.Windows.Forms.UserControl
 	{
 		private System.Drawing.Graphics g;
 		private System.ComponentModel.Container components = null;
