@@ -73,13 +73,13 @@ namespace DraleVio.ScPl.Windows
 			int diff = tall-wide;
 			if ( diff > 0 )
 			{
-				left += diff/2;
-				wide -= diff/2;
+				top += diff/2;
+				tall -= diff;
 			}
 			else
 			{
-				top += diff/2;
-				tall += diff/2;
+				left -= diff/2;
+				wide += diff;
 			}
 			for ( i = 0; i < values.Length; ++i )
 			{

@@ -39,4 +39,17 @@ public class PieChartTests
 			for (int y = 0; y < 101; ++y)
 				Assert.False(Drawn(b, x, y));
 	}
+
+	[Fact]
+	public void FitsACentredCircleWhenNotSquare()
+	{
+		Bitmap wide = Draw(201, 101, new double[] { 1, 3 });
+		Assert.True(Drawn(wide, 105, 50));
+		Assert.True(Drawn(wide, 100, 0));
+		Assert.True(Drawn(wide, 100, 100));
+		Bitmap tall = Draw(101, 201, new double[] { 1, 3 });
+		Assert.True(Drawn(tall, 55, 100));
+		Assert.True(Drawn(tall, 0, 100));
+		Assert.True(Drawn(tall, 100, 100));
+	}
 }
