@@ -38,6 +38,8 @@ public class PieChartTests
 		for (int x = 0; x < 101; ++x)
 			for (int y = 0; y < 101; ++y)
 				Assert.False(Drawn(b, x, y));
+		// Values that sum to zero have no shares to draw.
+		Assert.False(Drawn(Draw(101, 101, new double[] { 0, 0 }), 25, 25));
 	}
 
 	[Fact]
