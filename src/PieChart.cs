@@ -85,7 +85,7 @@ namespace DraleVio.ScPl.Windows
 			{
 				// Each sweep is the value's share of 360 degrees, starting where the previous
 				// slice ended; for Data {1, 3} the slices span 0 to 90 and 90 to 360.
-				g.DrawPie(p, (float)left, (float)top, (float)wide, (float)tall, (float)aggregate, (float)(values[i]/total*360));
+				g.DrawPie(p, left, top, wide, tall, (float)aggregate, (float)(values[i]/total*360));
 				aggregate += values[i]/total*360;
 			}
 			p.Dispose();
